@@ -40,7 +40,7 @@ namespace Welderel.Examples.WebTimer
 				int cnt = 0;
 				try
 				{
-					countLock.AcquireReaderLock(500);
+					countLock.AcquireReaderLock(Timeout.Infinite);
 					cnt = _count;
 				}
 				finally
@@ -55,7 +55,7 @@ namespace Welderel.Examples.WebTimer
 		{
 			try
 			{
-				countLock.AcquireWriterLock(900);
+				countLock.AcquireWriterLock(Timeout.Infinite);
 				_count++;
 			}
 			finally
